@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace Pelvetro.Ttcn3.Tci
+{
+  /// <summary>
+  /// List of parameter types
+  /// </summary>
+  public interface ITciParameterTypeList : System.Collections.IEnumerable
+  {
+    /// <summary>
+    /// Size of the list
+    /// </summary>
+    int Size {  get ;}
+
+    /// <summary>
+    /// Shows if the list is  empty
+    /// </summary>
+    bool IsEmpty {get;}
+
+    /// <summary>
+    /// Indexer
+    /// </summary>
+    /// <param name="index">0 based index</param>
+    /// <returns>Parameter type</returns>
+    ITciParameterType this[int index] { get; }
+  }
+}

@@ -1,0 +1,16 @@
+using System.Collections;
+
+namespace Pelvetro.Ttcn3.Tri
+{
+  /// <summary>
+  /// Indexed access goes from 0 to Size minus 1.
+  /// </summary>
+  public interface ITriAddressList : System.Collections.IEnumerable
+  {
+    int Size{get;}
+    bool IsEmpty{get;}
+    ITriAddress this[int index]{get;}
+    void Clear();
+    void Add(ITriAddress addr);
+  }
+}
