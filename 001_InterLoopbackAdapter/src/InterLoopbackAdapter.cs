@@ -293,6 +293,59 @@ namespace InterLoopbackAdapter
             return TriStatus.FAILED;
         }
 
+        public TriStatus TriMapParam
+            (
+                ITriPortId compPortId,
+                ITriPortId tsiPortId,
+                ITriParameterList paramList
+            )
+        {
+            return TriMap( compPortId, tsiPortId );
+        }
+
+        public TriStatus TriUnmapParam
+            (
+                ITriPortId compPortId,
+                ITriPortId tsiPortId,
+                ITriParameterList paramList
+            )
+        {
+            return TriUnmap( compPortId, tsiPortId );
+        }
+
+        public TriStatus TriStaticMap
+            (
+                ITriPortId compPortId,
+                ITriPortId tsiPortId
+            )
+        {
+            return TriMap( compPortId, tsiPortId );
+        }
+
+        public TriStatus TriSetStreamValue
+            (
+                ITriComponentId componentId,
+                ITriPortId tsiPortId,
+                ITriAddress sutAddress,
+                ITriMessage streamValue
+            )
+        {
+            PrintLine("TriSetStreamValue not implemented");
+            return TriStatus.OK;
+        }
+
+        public TriStatus TriGetStreamValue
+            (
+                ITriComponentId componentId,
+                ITriPortId tsiPortId,
+                ITriAddress sutAddress,
+                ITriMessage streamValue
+            )
+        {
+            PrintLine("TriGetStreamValue not implemented");
+            return TriStatus.OK;
+        }
+
         /// <summary>
         /// Loopback core shared by TriSend, TriSendBC and TriSendMC. The sending component and any
         /// addresses are ignored, and only the port the message was sent on decides where it goes.
@@ -429,6 +482,45 @@ namespace InterLoopbackAdapter
                 ITriBoolean running
             )
         {
+            return TriStatus.OK;
+        }
+
+        public TriStatus TriStartClock
+            (
+                long ticksPerSecond
+            )
+        {
+            PrintLine("TriStartClock not implemented");
+            return TriStatus.OK;
+        }
+
+        public TriStatus TriReadClock
+            (
+                out long timePoint
+            )
+        {
+            PrintLine("TriReadClock not implemented");
+            timePoint = 0;
+            return TriStatus.OK;
+        }
+
+        public TriStatus TriNextSampling
+            (
+                long timePoint,
+                ITriPortId portId
+            )
+        {
+            PrintLine("TriNextSampling not implemented");
+            return TriStatus.OK;
+        }
+
+        public TriStatus TriBeginWait
+            (
+                long timePoint,
+                ITriComponentId compId
+            )
+        {
+            PrintLine("TriBeginWait not implemented");
             return TriStatus.OK;
         }
         #endregion

@@ -7,5 +7,7 @@ namespace Pelvetro.Ttcn3.Tri
     /// </summary>
     TriOk = 0,
     TriError = 1,
+    OK = TriOk,
+    FAILED = TriError,
   }
 }

@@ -1,0 +1,9 @@
+namespace Pelvetro.Ttcn3.Tci
+{
+  /// <summary>
+  /// Behaviour identifier
+  /// </summary>
+  public interface ITciBehaviourId: Tri.IQualifiedName
+  {
+  }
+}

@@ -1,0 +1,9 @@
+namespace Pelvetro.Ttcn3.Tci
+{
+  /// <summary>
+  /// TCI-TM provided interface
+  /// </summary>
+  public interface ITciTMProvided
+  {
+  }
+}

@@ -1,0 +1,9 @@
+namespace Pelvetro.Ttcn3.Tci
+{
+  /// <summary>
+  /// TCI-TM required interface
+  /// </summary>
+  public interface ITciTMRequired
+  {
+  }
+}

@@ -1,0 +1,9 @@
+namespace Pelvetro.Ttcn3.Tci
+{
+  /// <summary>
+  /// Verdict value
+  /// </summary>
+  public interface ITciVerdictValue: ITciValue
+  {
+  }
+}
