@@ -3,7 +3,6 @@
 // on the adapter that TriProvider holds, and prints what the adapter enqueues for the engine.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Reflection;
 using System.Text;
 using System.Threading;

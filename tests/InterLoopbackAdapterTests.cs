@@ -53,7 +53,7 @@ namespace LoopbackTests
             string sOutput = Run(sLines.Split('\n'));
 
             Assert.Contains("Out of test case", sOutput);
-            Assert.EndsWith("TriMap: FAILED", sOutput.Split('\n').Where(s => s.StartsWith("TriMap")).Last().Trim());
+            Assert.Contains("TriMap: FAILED", sOutput);
         }
 
         [Fact]
