@@ -187,7 +187,10 @@ namespace InterLoopbackAdapter
             // Only the port list is cleared here. The mapped component lists remain until the next
             // test case replaces them or TriSAReset clears them, and map calls fail in the
             // meantime.
-            m_lSysPortList = null;
+            lock( this )
+            {
+                m_lSysPortList = null;
+            }
             PrintLine("Testcase has ended: " + m_TestCase);
             return TriStatus.OK;
         }
@@ -210,8 +213,11 @@ namespace InterLoopbackAdapter
 
         public TriStatus TriSAReset()
         {
-            m_lSysPortList = null;
-            m_lMappedComponents = null;
+            lock( this )
+            {
+                m_lSysPortList = null;
+                m_lMappedComponents = null;
+            }
             return TriStatus.OK;
         }
 
@@ -224,14 +230,14 @@ namespace InterLoopbackAdapter
             PrintLine("TRI Map called for port:" + tsiPortId.PortName);
             // The port list is set only between TriExecuteTestCase and TriEndTestCase or
             // TriSAReset, so map calls outside a test case are refused.
-            if( m_lSysPortList == null )
-            {
-                PrintLine("Out of test case");
-                return TriStatus.FAILED;
-            }
-
             lock( this )
             {
+                if( m_lSysPortList == null )
+                {
+                    PrintLine("Out of test case");
+                    return TriStatus.FAILED;
+                }
+
                 for( int i = 0; i < m_lSysPortList.Size; i++ )
                 {
                     // Ports are matched by name rather than by object identity, so the port id
@@ -263,14 +269,14 @@ namespace InterLoopbackAdapter
             )
         {
             PrintLine("TRI Unmap called for port:" + tsiPortId.PortName);
-            if( m_lSysPortList == null )
-            {
-                PrintLine("Out of test case");
-                return TriStatus.FAILED;
-            }
-
             lock( this )
             {
+                if( m_lSysPortList == null )
+                {
+                    PrintLine("Out of test case");
+                    return TriStatus.FAILED;
+                }
+
                 for( int i = 0; i < m_lSysPortList.Size; i++ )
                 {
                     if( m_lSysPortList[i].PortName == tsiPortId.PortName )
@@ -350,7 +356,7 @@ namespace InterLoopbackAdapter
         /// Loopback core shared by TriSend, TriSendBC and TriSendMC. The sending component and any
         /// addresses are ignored, and only the port the message was sent on decides where it goes.
         /// </summary>
-        private void SendMessage
+        private TriStatus SendMessage
             ( 
                 ITriPortId tsiPortId,
                 ITriMessage msg
@@ -359,8 +365,13 @@ namespace InterLoopbackAdapter
             PrintLine("TE delivered a message to the port " + tsiPortId.PortName);
             lock( this )
             {
-                // Unlike TriMap, this loop has no null check on m_lSysPortList, so it relies on a
-                // send arriving only while a test case is running.
+                // As in TriMap, a send outside a test case is refused.
+                if( m_lSysPortList == null )
+                {
+                    PrintLine("Out of test case");
+                    return TriStatus.FAILED;
+                }
+
                 for( int i = 0; i < m_lSysPortList.Size; i++ )
                 {
                     // Skip the port the message was sent on, so the TE never gets its own message
@@ -382,6 +393,7 @@ namespace InterLoopbackAdapter
                     }
                 }
             }
+            return TriStatus.OK;
         }
 
         public TriStatus TriSend
@@ -392,8 +404,7 @@ namespace InterLoopbackAdapter
                 ITriMessage sentMessage
             )
         {
-            SendMessage( tsiPortId, sentMessage );
-            return TriStatus.OK;
+            return SendMessage( tsiPortId, sentMessage );
         }
 
         public TriStatus TriSendBC
@@ -403,8 +414,7 @@ namespace InterLoopbackAdapter
                 ITriMessage sentMessage
             )
         {
-            SendMessage( tsiPortId, sentMessage );
-            return TriStatus.OK;
+            return SendMessage( tsiPortId, sentMessage );
         }
 
         public TriStatus TriSendMC
@@ -415,8 +425,7 @@ namespace InterLoopbackAdapter
                 ITriMessage sentMessage
             )
         {
-            SendMessage( tsiPortId, sentMessage );
-            return TriStatus.OK;
+            return SendMessage( tsiPortId, sentMessage );
         }
 
         public TriStatus TriSutActionInformal
