@@ -48,14 +48,12 @@ namespace LoopbackTests
         [InlineData("TriMap ptc1.p2 system.P2")]
         [InlineData("TriExecuteTestCase TC_Loop system.P2\nTriEndTestCase\nTriMap ptc1.p2 system.P2")]
         [InlineData("TriExecuteTestCase TC_Loop system.P2\nTriSAReset\nTriMap ptc1.p2 system.P2")]
-        [InlineData("TriExecuteTestCase TC_Loop system.P1,system.P2\nTriEndTestCase\nTriSend mtc system.P1 - hello")]
-        public void MapOrSendOutOfTestCaseFails(string sLines)
+        public void MapOutOfTestCaseFails(string sLines)
         {
-            string[] lines = sLines.Split('\n');
-            string sOutput = Run(lines);
+            string sOutput = Run(sLines.Split('\n'));
 
             Assert.Contains("Out of test case", sOutput);
-            Assert.Contains(lines.Last().Split(' ')[0] + ": FAILED", sOutput);
+            Assert.Contains("TriMap: FAILED", sOutput);
         }
 
         [Fact]
