@@ -60,7 +60,7 @@ namespace InterLoopbackAdapter
             }
 
             // wait
-            m_evDone.WaitOne(-1, false);
+            m_evDone.WaitOne(System.Threading.Timeout.Infinite, false);
         }
 
         public TriStatus TriCall
